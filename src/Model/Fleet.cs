@@ -23,13 +23,13 @@ namespace FleetCode.Model
 		public Fleet(Grabacr07.KanColleWrapper.Models.Fleet fleet)
 		{
 			// Missing positions give null through FirstOrDefault, so a fleet of three ships leaves
-			// s4 to s6 null and they are omitted from the output.
-			s1 = Ship.Convert(fleet.Ships.FirstOrDefault());
-			s2 = Ship.Convert(fleet.Ships.Skip(1).FirstOrDefault());
-			s3 = Ship.Convert(fleet.Ships.Skip(2).FirstOrDefault());
-			s4 = Ship.Convert(fleet.Ships.Skip(3).FirstOrDefault());
-			s5 = Ship.Convert(fleet.Ships.Skip(4).FirstOrDefault());
-			s6 = Ship.Convert(fleet.Ships.Skip(5).FirstOrDefault());
+			// s4 to s6 null and they are omitted from the output; a null fleet leaves all six null.
+			s1 = Ship.Convert(fleet?.Ships.FirstOrDefault());
+			s2 = Ship.Convert(fleet?.Ships.Skip(1).FirstOrDefault());
+			s3 = Ship.Convert(fleet?.Ships.Skip(2).FirstOrDefault());
+			s4 = Ship.Convert(fleet?.Ships.Skip(3).FirstOrDefault());
+			s5 = Ship.Convert(fleet?.Ships.Skip(4).FirstOrDefault());
+			s6 = Ship.Convert(fleet?.Ships.Skip(5).FirstOrDefault());
 		}
 	}
 }
