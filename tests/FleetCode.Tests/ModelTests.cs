@@ -32,8 +32,10 @@ namespace FleetCode.Tests
             var rootData = converter.Serialize(root, null);
             Assert.Equal(3, rootData["version"]);
             Assert.Equal(new[] { "version", "f1", "f2", "f3", "f4" }, rootData.Keys);
-            Assert.Empty(converter.Serialize(root.f2, null));
-            Assert.Empty(converter.Serialize(root.f4, null));
+            foreach (var missing in new[] { root.f2, root.f3, root.f4 })
+            {
+                Assert.Empty(converter.Serialize(missing, null));
+            }
 
             Assert.Equal(new[] { "s1", "s2" }, converter.Serialize(root.f1, null).Keys);
             var shipData = converter.Serialize(root.f1.s1, null);
