@@ -1,7 +1,6 @@
 using Grabacr07.KanColleViewer.Composition;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
-using System.Linq;
 using Xunit;
 
 namespace FleetCode.Tests
